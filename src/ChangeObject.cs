@@ -34,9 +34,8 @@ public class ChangeObject : MonoBehaviour {
 					type=1;
 				}
 			}else if(gameObject.tag=="Symb3"){
-				// temp is 1 to 3, always below 4, so this tag always gives a monster.
 				int temp =UnityEngine.Random.Range(1,4);
-				if(temp<4){
+				if(temp<3){
 					type=1;
 				}else{
 					type=0;

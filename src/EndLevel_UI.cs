@@ -7,7 +7,7 @@ public class EndLevel_UI : MonoBehaviour {
 	private string RightButtonText = "Quit";
 	public GUIText won_lost_text;
 	
-	void start() {
+	void Start() {
 		if(EndLevel.getWinLossState()) {
 			won_lost_text.text = "Have you lost, or have you won?";
 		}else {
