@@ -13,10 +13,20 @@ public class GameTests {
 		UnityEngine.Random.InitState(7);
 	}
 
-	static GameObject Spawn(string prefab, Vector3 position) {
-		GameObject obj = (GameObject) UnityEngine.Object.Instantiate(Resources.Load(prefab), position, Quaternion.identity);
+	/// <summary>
+	/// Places a clone of the prefab, at the butterfly unless a position is given, and runs one frame.
+	/// </summary>
+	static GameObject Spawn(string prefab, Vector3? position = null) {
+		Vector3 at = position ?? GameObject.Find("Butterfly").transform.position;
+		GameObject obj = (GameObject) UnityEngine.Object.Instantiate(Resources.Load(prefab), at, Quaternion.identity);
 		Engine.Hold("", 1);
 		return obj;
+	}
+
+	static void AssertEndScreenSays(string text) {
+		Assert.Equal("WinLoss_Scene", Engine.level);
+		Engine.Hold("", 1);
+		Assert.Equal(text, GameObject.Find("WinLossText").GetComponent<GUIText>().text);
 	}
 
 	[Theory]
@@ -92,15 +102,13 @@ public class GameTests {
 		Engine.Load("Scene1");
 		Engine.Hold("", 1);
 		Transform bubble = GameObject.Find("BF_sphere").transform;
-		Spawn("monster", GameObject.Find("Butterfly").transform.position);
+		Spawn("monster");
 		Assert.Equal(0.7f, bubble.localScale.x, 3);
 		Assert.Contains("PlayOneShot pop", output.ToString());
-		Spawn("monster", GameObject.Find("Butterfly").transform.position);
+		Spawn("monster");
 		Assert.Equal("Scene1", Engine.level);
-		Spawn("monster", GameObject.Find("Butterfly").transform.position);
-		Assert.Equal("WinLoss_Scene", Engine.level);
-		Engine.Hold("", 1);
-		Assert.Equal("Have you won, or have you lost?", GameObject.Find("WinLossText").GetComponent<GUIText>().text);
+		Spawn("monster");
+		AssertEndScreenSays("Have you won, or have you lost?");
 	}
 
 	[Fact]
@@ -108,32 +116,30 @@ public class GameTests {
 		Engine.Load("Scene1");
 		Engine.Hold("", 1);
 		for(int i = 1; i <= 8; i++) {
-			Spawn("seed", GameObject.Find("Butterfly").transform.position);
+			Spawn("seed");
 		}
 		Assert.Equal(8, Engine.scene.Count(obj => obj.name == "flower(Clone)"));
 		Assert.DoesNotContain(Engine.scene, obj => obj.tag == "Collect");
 		Assert.Equal(2f, GameObject.Find("BF_sphere").transform.localScale.x);
-		Spawn("seed", GameObject.Find("Butterfly").transform.position);
-		Assert.Equal("WinLoss_Scene", Engine.level);
-		Engine.Hold("", 1);
-		Assert.Equal("Have you lost, or have you won?", GameObject.Find("WinLossText").GetComponent<GUIText>().text);
+		Spawn("seed");
+		AssertEndScreenSays("Have you lost, or have you won?");
 	}
 
 	[Fact]
 	public void SymbolMon7525TurnsIntoMonstersAndSeedsAndBackWhenTheBubbleLeaves() {
 		Engine.Load("Scene1");
 		Transform butterfly = GameObject.Find("Butterfly").transform;
-		Vector3 symbol = new Vector3(0.5f, 0, 0);
+		float symbolX = 0.5f;
 		string[] turned = new string[12];
 		for(int i = 0; i < turned.Length; i++) {
 			butterfly.position = new Vector3(-0.5f, 0, 0);
 			Engine.Hold("", 3);
-			GameObject changed = Engine.scene.Single(obj => obj.transform.position.x == symbol.x);
+			GameObject changed = Engine.scene.Single(obj => obj.transform.position.x == symbolX);
 			turned[i] = changed.name;
 			Assert.Equal(0f, changed.transform.position.z);
 			butterfly.position = new Vector3(-3, 0, 0);
 			Engine.Hold("", 3);
-			Assert.Equal("Symb3", Engine.scene.Single(obj => obj.transform.position.x == symbol.x).tag);
+			Assert.Equal("Symb3", Engine.scene.Single(obj => obj.transform.position.x == symbolX).tag);
 		}
 		Assert.Equal(new[] { "monster(Clone)", "seed(Clone)" }, turned.Distinct().OrderBy(name => name));
 	}
