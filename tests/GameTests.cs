@@ -60,6 +60,10 @@ public class GameTests {
 			Assert.Equal("Scene1", Engine.level);
 			Assert.Equal(new[] { i == 0, i == 1, i == 2 },
 				new[] { ChoiceMenu_UI.setNumberLives, ChoiceMenu_UI.setNumberCollection, ChoiceMenu_UI.setInitialBubbleSize });
+			Engine.Hold("", 1);
+			float scale = GameObject.Find("BF_sphere").transform.localScale.x;
+			Assert.Equal(i == 2, scale != 1f);
+			Assert.InRange(scale, 0.1f, 2f);
 		}
 	}
 
