@@ -32,7 +32,6 @@ public class ChoiceMenu_UI : MonoBehaviour {
 	void OnGUI()  {
 		float center_x = Screen.width * 0.15f;
 		float belowTitle_y = Screen.height * 0.8f;
-		float span_x = Screen.width - center_x*2;
 		
 		// Each button sets exactly one flag and clears the other two.
 		if( GUI.Button(new Rect(center_x, belowTitle_y, texture2D_1.width, texture2D_1.height), texture2D_1) ) {

@@ -35,7 +35,6 @@ public class EndLevel_UI : MonoBehaviour {
 		GUI.skin = butterflySkin;
 		float center_x = Screen.width * 0.15f;
 		float belowTitle_y = Screen.height * 0.7f;
-		float span_x = Screen.width - center_x*2;
 		
 		// Sizes come from a 512x128 reference at 1600x900, using integer math before the float
 		// conversion. At 1024 wide: 512*1024/1600 = 327.68, truncated to 327.
@@ -46,7 +45,6 @@ public class EndLevel_UI : MonoBehaviour {
 		float buttonOffset_x = buttonWidth/2f;
 		float buttonOffset_y = buttonHeight/2f;
 		
-		float tripSpace_x = buttonWidth/4f;
 		// All three buttons share one row. At 1600x900, y = 630 + 128 + 42.7 ≈ 800.7, and with a
 		// height of 64 the row ends near 865, inside the screen.
 		float tripSpace_y = buttonHeight/3f;

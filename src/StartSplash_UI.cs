@@ -25,7 +25,6 @@ public class StartSplash_UI : MonoBehaviour {
 		GUI.skin = butterflySkin;
 		float center_x = Screen.width * 0.15f;
 		float belowTitle_y = Screen.height * 0.7f;
-		float span_x = Screen.width - center_x*2;
 		
 		// Scales a 512x128 reference button at 1600x900 with integer math first. At 800x450 this
 		// gives 256x64, drawn at half size as 128x32.
@@ -35,7 +34,6 @@ public class StartSplash_UI : MonoBehaviour {
 		float buttonOffset_x = buttonWidth/2f;
 		float buttonOffset_y = buttonHeight/2f;
 		
-		float tripSpace_x = buttonWidth/4f;
 		// Buttons sit in one row at belowTitle_y + buttonHeight + buttonHeight/3. At 1600x900 that
 		// is about 800.7, ending near 865.
 		float tripSpace_y = buttonHeight/3f;
