@@ -26,16 +26,14 @@ public class ChangeObject : MonoBehaviour {
 			if(gameObject.tag=="Symb1"){
 				type=UnityEngine.Random.Range(0,2);
 			}else if(gameObject.tag=="Symb2"){
-				// temp is 1 to 3; 1 and 2 give a seed, so the seed chance is 2 in 3.
-				int temp =UnityEngine.Random.Range(1,4);
-				if(temp<3){
+				// The roll is 1 to 3; 1 and 2 give a seed, so the seed chance is 2 in 3.
+				if(UnityEngine.Random.Range(1,4)<3){
 					type=0;
 				}else{
 					type=1;
 				}
 			}else if(gameObject.tag=="Symb3"){
-				int temp =UnityEngine.Random.Range(1,4);
-				if(temp<3){
+				if(UnityEngine.Random.Range(1,4)<3){
 					type=1;
 				}else{
 					type=0;

@@ -19,8 +19,7 @@ public class MouseAimCamera : MonoBehaviour {
 			// Keeps the camera's own height and follows the target only in x and z.
 			Vector3 targetPosition = new Vector3(target.transform.position.x, transform.position.y, target.transform.position.z);
 			// Eased follow: with damping 1 at 60 fps, each frame closes about 1/60 of the gap.
-			Vector3 lerpPosition = Vector3.Lerp(transform.position, targetPosition, Time.deltaTime * damping);
-			transform.position = lerpPosition;
+			transform.position = Vector3.Lerp(transform.position, targetPosition, Time.deltaTime * damping);
 		}
 	}
 	
