@@ -26,7 +26,7 @@ public class SphereController : MonoBehaviour {
 		}
 		if(ChoiceMenu_UI.setInitialBubbleSize) {
 			// Starting scale is 0.1 to 2, so a small start can be lost on the first monster hit.
-			currentScale = UnityEngine.Random.Range(0.1f, 2f);
+			currentScale = UnityEngine.Random.Range(size_LOSS, size_MAX);
 			sphere.transform.localScale = new Vector3(currentScale,currentScale,currentScale);
 		}
 	}
